@@ -53,7 +53,7 @@ sealed class IOS : ISDK
     [MonoPInvokeCallback(typeof(OnSuccess))]
     static void onSuccess(string key, string param)
     {
-        lock (obj)
+        lock (callBackLock)
         {
             if (callBack.ContainsKey(key))
             {
@@ -67,7 +67,7 @@ sealed class IOS : ISDK
     [MonoPInvokeCallback(typeof(OnFail))]
     static void onFail(string key, string param)
     {
-        lock (obj)
+        lock (callBackLock)
         {
             if (callBack.ContainsKey(key))
             {
@@ -79,10 +79,10 @@ sealed class IOS : ISDK
     }
 
     private static readonly Dictionary<string, SdkCallBack> callBack = new Dictionary<string, SdkCallBack>();
-    private static object obj = new object();
+    private static object callBackLock = new object();
     private string AddCallBack(string key, SdkCallBack scb)
     {
-        lock (obj)
+        lock (callBackLock)
         {
             key = string.Format("{0}_{1}", key, Guid.NewGuid().ToString());
             callBack[key] = scb;
