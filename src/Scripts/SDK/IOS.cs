@@ -57,8 +57,8 @@ sealed class IOS : ISDK
         {
             if (callBack.ContainsKey(key))
             {
-                SdkCallBack suScb = callBack[key];
-                if (suScb != null && suScb.successAction != null) suScb.successAction(param);
+                SdkCallBack sdkCallBack = callBack[key];
+                if (sdkCallBack != null && sdkCallBack.successAction != null) sdkCallBack.successAction(param);
                 callBack.Remove(key);
             }
         }
@@ -71,8 +71,8 @@ sealed class IOS : ISDK
         {
             if (callBack.ContainsKey(key))
             {
-                SdkCallBack faScb = callBack[key];
-                if (faScb != null && faScb.failAction != null) faScb.failAction(param);
+                SdkCallBack sdkCallBack = callBack[key];
+                if (sdkCallBack != null && sdkCallBack.failAction != null) sdkCallBack.failAction(param);
                 callBack.Remove(key);
             }
         }
@@ -80,12 +80,12 @@ sealed class IOS : ISDK
 
     private static readonly Dictionary<string, SdkCallBack> callBack = new Dictionary<string, SdkCallBack>();
     private static object callBackLock = new object();
-    private string AddCallBack(string key, SdkCallBack scb)
+    private string AddCallBack(string key, SdkCallBack sdkCallBack)
     {
         lock (callBackLock)
         {
             key = string.Format("{0}_{1}", key, Guid.NewGuid().ToString());
-            callBack[key] = scb;
+            callBack[key] = sdkCallBack;
             return key;
         }
     }
